@@ -56,6 +56,7 @@ namespace onlineserver
 
         public bool MACLogin(string MAC)
         {
+            msgbool = MACAddressVerification(MAC) == "MATCHED";
             return this.msgbool;
         }
 

@@ -22,7 +22,7 @@ namespace onlineserver.tests
                     {
                         foreach (Form box in Application.OpenForms)
                         {
-                            if (box.Text == caption)
+                            if (box.Text == caption && !ended)
                             {
                                 caught = true;
                                 box.BeginInvoke((MethodInvoker)(() => { box.DialogResult = answer; box.Close(); }));

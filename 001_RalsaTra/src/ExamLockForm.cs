@@ -78,7 +78,7 @@ namespace RalsaTra
                 //Disabling Tab, Alt, Control and F1
                 if (objKeyInfo.key == Keys.Tab)
                     return (System.IntPtr)1;
-                if (objKeyInfo.key == Keys.Alt)
+                if (objKeyInfo.key == Keys.LMenu || objKeyInfo.key == Keys.RMenu)
                     return (System.IntPtr)1;
                 if (objKeyInfo.key == Keys.Control)
                     return (System.IntPtr)1;

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text;
 using NUnit.Framework;
 
@@ -158,6 +159,32 @@ namespace onlineserver.tests
             }
             Assert.AreEqual("Logedin", ex.examsuppervision("SUP1", "pw", "I3"));
             Assert.AreEqual("Error", ex.examsuppervision("SUP1", "bad", "I3"));
+        }
+    
+        [Test]
+        public void serverDateFromThePortal()
+        {
+            // the portal is asked through the proxy setting: here a listener on this machine
+            HttpListener portal = new HttpListener();
+            portal.Prefixes.Add("http://*:8123/");
+            portal.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:8123");
+            portal.BeginGetContext(ar =>
+            {
+                HttpListenerContext context = portal.EndGetContext(ar);
+                context.Response.Headers.Add("Date", "Tue, 03 Mar 2020 10:00:00 GMT");
+                context.Response.Close();
+            }, null);
+            try
+            {
+                Assert.AreEqual(new DateTime(2020, 3, 3, 10, 0, 0), exam().serverDate().ToUniversalTime());
+            }
+            finally
+            {
+                portal.Close();
+            }
+            // nothing answers: today's date
+            Assert.AreEqual(DateTime.Today, exam().serverDate());
         }
     }
 }

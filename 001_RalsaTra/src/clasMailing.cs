@@ -28,11 +28,11 @@ namespace RalsaTra
             //define the receipient
             MailAddress ccEmail = new MailAddress(_cc);
             //hold multiple recipients in this collection
-            MailAddressCollection myCCCollection = new MailAddressCollection();
+            MailAddressCollection myCCCollection = newMessage.CC;
             //add the CC recipient to the carbon copy collection
             myCCCollection.Add(ccEmail);
             //specify the name of the exchange mail server
-            smtp.Host = "mail.exams.example";
+            smtp.Host = System.Configuration.ConfigurationManager.AppSettings["smtphost"] ?? "mail.exams.example";
             //supply username and password of email account, this is not your email account
             smtp.UseDefaultCredentials = false;
             smtp.Credentials = credentials;

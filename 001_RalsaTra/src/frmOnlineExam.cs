@@ -38,7 +38,7 @@ namespace RalsaTra
         private void showquestion()
         {
             lblquestion.Text = qid + ". " + xml.questionpanel(qid, "text");
-            foreach (RadioButton rdo in new[] { rdoa, rdob, rdoc, rdod })
+            foreach (RadioButton rdo in grpchoices.Controls.OfType<RadioButton>())
             {
                 rdo.Text = xml.questionpanel(qid, rdo.Tag.ToString());
                 rdo.Checked = false;
@@ -52,7 +52,7 @@ namespace RalsaTra
                 Close();
                 return;
             }
-            RadioButton picked = new[] { rdoa, rdob, rdoc, rdod }.FirstOrDefault(r => r.Checked);
+            RadioButton picked = grpchoices.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked);
             if (picked == null)
                 return;
             if (picked.Tag.ToString() == xml.questionpanel(qid, "answer"))

@@ -10,6 +10,8 @@ namespace RalsaTra
             {
                 components.Dispose();
             }
+            //the keyboard hook set in the constructor goes with the form
+            UnhookWindowsHookEx(ptrHook);
             base.Dispose(disposing);
         }
 

@@ -55,6 +55,8 @@ namespace RalsaTra
                 {
                     stcp = false;
                 }
+                newMessage.Dispose();
+                smtp.Dispose();
                 return stcp;
         }
 
@@ -79,8 +81,8 @@ namespace RalsaTra
             myHTML += "<tr>";
             myHTML += "<td height='34'>&nbsp;Online</td>";
             myHTML += "<td>&nbsp;" + _mac + "</td>";
-            myHTML += "<td>&nbsp;" + _mailing + "</td>";
             myHTML += "<td>&nbsp;" + _exlog + "</td>";
+            myHTML += "<td>&nbsp;" + _mailing + "</td>";
             myHTML += "<td>&nbsp;admin@exams.example</td>";
             myHTML += "</tr>";
             // more rows for repition if more do

@@ -116,9 +116,13 @@ namespace onlineserver
         public string updateLogin(string LorviFenNum, string ExamNum)
         {
             cmdstr = string.Format("update tbl_examq set Attend = 'P' where StudentID = '{0}' and ExamID = '{1}'", sqlsafe(LorviFenNum), sqlsafe(ExamNum));
-            if (main.execquery(cmdstr) != "error")
+            if (!main.execquery(cmdstr).StartsWith("error"))
             {
                 msgstr = "ok";
+            }
+            else
+            {
+                msgstr = "error";
             }
             return msgstr;
         }
@@ -169,7 +173,7 @@ namespace onlineserver
                 string time = dt.Hour.ToString() + ":" + dt.Minute.ToString() + ":" + dt.Second.ToString();
                 string hisid = "LorviFen_EXAM_" + dt.Year.ToString() + "_" + dt.Millisecond.ToString() + dt.Second.ToString() + dt.Minute.ToString() + "_" + dt.Day.ToString() + dt.Month.ToString() + dt.Year.ToString() + "_" + historycount.ToString();
                 cmdstr = string.Format("insert into history values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}')", sqlsafe(hisid.ToString()), sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_unitid), date, time, sqlsafe(_macaddress), sqlsafe(_logtype), sqlsafe(_paper));
-                if (main.execquery(cmdstr) != "Error")
+                if (!main.execquery(cmdstr).StartsWith("error"))
                     msgstr = hisid.ToString();
                 else
                     msgstr = "Error";
@@ -230,7 +234,7 @@ namespace onlineserver
                 string date = _ExfnishDate.Year.ToString() + "-" + _ExfnishDate.Month.ToString() + "-" + _ExfnishDate.Day.ToString();
                 string time = _ExfnishDate.Hour.ToString() + ":" + _ExfnishDate.Minute.ToString() + ":" + _ExfnishDate.Second.ToString();
                 cmdstr = string.Format("insert into exhistory values('NULL','{0}','{1}','{2}',{3},'{4}')", sqlsafe(_historyid), date, time, _mark.ToString(), sqlsafe(_status));
-                if (main.execquery(cmdstr) != "Error")
+                if (!main.execquery(cmdstr).StartsWith("error"))
                 {
                     cmdstr = string.Format("insert into tbl_exstats values('NULL','{0}','{1}','{2}','{3}',{4})", sqlsafe(_modid), sqlsafe(_studentid), date, time, _mark);
                     msgstr = main.execquery(cmdstr);
@@ -319,6 +323,7 @@ namespace onlineserver
             }
             catch
             {
+                msgstr = "Error";
                 MessageBox.Show("Error in Exam Paper Application, Please Contact the Admin", "LorviFen International Online Test Engine", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
@@ -361,6 +366,7 @@ namespace onlineserver
                 System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
                 System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
                 DateTime dateTime = DateTime.Parse(response.Headers["Date"]);
+                response.Close();
                 return dateTime;
             }
             catch

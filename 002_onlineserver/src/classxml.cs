@@ -30,7 +30,8 @@ namespace onlineserver
                          where (int)paper.Element("qid") == id
                          select (paper.Element(tag));
 
-            // With no match, msgstr keeps the value left by this instance's previous call.
+            // With no match, the result is empty.
+            msgstr = "";
             foreach (XElement xnode in result)
             {
                 msgstr = strconvertor(security.DecodeFrom64(xnode.Value, keystr));
@@ -49,6 +50,7 @@ namespace onlineserver
                          where (int)paper.Element("qid") == id
                          select (paper.Element(tag));
 
+            msgstr = "";
             foreach (XElement xnode in result)
             {
                 msgstr = strconvertor(xnode.Value);
@@ -79,6 +81,7 @@ namespace onlineserver
                          where (int)paper.Element("qid") == id
                          select (paper.Element(tag));
 
+            msgstr = "";
             foreach (XElement xnode in result)
             {
                 msgstr = strconvertor(xnode.Value);

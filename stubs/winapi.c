@@ -49,11 +49,6 @@ void *GetModuleHandle(const char *name)
     return &module;
 }
 
-short GetAsyncKeyState(int key)
-{
-    return 0;
-}
-
 /* presses the key vk: returns the hook's answer (non-zero: the key is swallowed) */
 intptr_t HookKeyDown(uint32_t vk)
 {

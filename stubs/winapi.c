@@ -4,7 +4,7 @@
  * SetWindowsHookEx is given, and HookKeyDown hands a key to it as a low-level keyboard hook
  * would, so that a key can be pressed from a test. The other functions answer as Windows
  * does when all goes well. Built with gcc into the client's output folder as libwinapi.so;
- * 001_RalsaTra/App.config maps user32.dll and kernel32.dll to it.
+ * RalsaTra/App.config maps user32.dll and kernel32.dll to it.
  */
 #include <stdint.h>
 

@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace onlineserver.tests
 {
     /// <summary>
-    /// Base of the tests that run against the local database (002_onlineserver/schema.sql).
+    /// Base of the tests that run against the local database (onlineserver/schema.sql).
     /// Rows go in with parameters; each statement given to cleanup runs after the test, so no row stays.
     /// </summary>
     public abstract class clasdbtest

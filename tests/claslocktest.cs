@@ -41,7 +41,7 @@ namespace onlineserver.tests
             // the portal's date is asked through a proxy on this machine where nothing answers
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
 
-            string papers = Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "..", "..", "..", "001_RalsaTra", "papers");
+            string papers = Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "..", "..", "..", "RalsaTra", "papers");
             ArrayList lst = new ArrayList { "", "TRANSCRIPTDISB", "S100", "C1", "U5", "H100" };
             frmOnlineExam form = new frmOnlineExam(lst, "sample.xml", new PictureBox(), papers);
             form.Show();

@@ -80,7 +80,7 @@ namespace onlineserver
             cmdstr = string.Format(en_cmdstr, sqlsafe(MACID));
             if (main.rowcount(cmdstr, "macreg") >= 1)
             {
-                msgstr = main.dataretreve(cmdstr, "macreg", col, 0).ToString();
+                msgstr = main.dataretreve(cmdstr, "macreg", col, 0);
             }
             else
             {
@@ -93,7 +93,7 @@ namespace onlineserver
             string cmdstr = string.Format ("select * from settings where property = '{0}'", sqlsafe(_property));
             if (main.rowcount(cmdstr, "settings") > 0)
             {
-                return main.dataretreve(cmdstr, "settings", 2, 0).ToString();
+                return main.dataretreve(cmdstr, "settings", 2, 0);
             }
             else
                 return "N/A";
@@ -104,7 +104,7 @@ namespace onlineserver
             cmdstr = string.Format("select * from {0} ORDER BY msgid DESC", "sysmsg");
             if (main.rowcount(cmdstr, "sysmsg") >= 1)
             {
-                msgstr = (main.dataretreve(cmdstr, "sysmsg", 1, 0).ToString());
+                msgstr = main.dataretreve(cmdstr, "sysmsg", 1, 0);
             }
             else
             {
@@ -171,10 +171,10 @@ namespace onlineserver
                 }
                 string date = dt.Year.ToString() + "-" + dt.Month.ToString() + "-" + dt.Day.ToString();
                 string time = dt.Hour.ToString() + ":" + dt.Minute.ToString() + ":" + dt.Second.ToString();
-                string hisid = "LorviFen_EXAM_" + dt.Year.ToString() + "_" + dt.Millisecond.ToString() + dt.Second.ToString() + dt.Minute.ToString() + "_" + dt.Day.ToString() + dt.Month.ToString() + dt.Year.ToString() + "_" + historycount.ToString();
-                cmdstr = string.Format("insert into history values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}')", sqlsafe(hisid.ToString()), sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_unitid), date, time, sqlsafe(_macaddress), sqlsafe(_logtype), sqlsafe(_paper));
+                string hisid = "LorviFen_EXAM_" + dt.Year.ToString() + "_" + dt.Millisecond.ToString() + dt.Second.ToString() + dt.Minute.ToString() + "_" + dt.Day.ToString() + dt.Month.ToString() + dt.Year.ToString() + "_" + historycount;
+                cmdstr = string.Format("insert into history values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}')", sqlsafe(hisid), sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_unitid), date, time, sqlsafe(_macaddress), sqlsafe(_logtype), sqlsafe(_paper));
                 if (!main.execquery(cmdstr).StartsWith("error"))
-                    msgstr = hisid.ToString();
+                    msgstr = hisid;
                 else
                     msgstr = "Error";
             }
@@ -192,7 +192,7 @@ namespace onlineserver
 
             if (main.rowcount(cmdstr, "macreg") >= 1)
             {
-                return main.dataretreve(cmdstr, "macreg", col, 0).ToString();
+                return main.dataretreve(cmdstr, "macreg", col, 0);
             }
             else
                 return "N.A";
@@ -349,7 +349,7 @@ namespace onlineserver
             cmdstr = string.Format("select * from photo where edhatnum = '{0}'", sqlsafe(_edhatnum));
             if (main.rowcount(cmdstr, "photo") >= 1)
             {
-                return main.dataretreve(cmdstr, "photo", 2, 0).ToString();
+                return main.dataretreve(cmdstr, "photo", 2, 0);
             }
             else
             {

@@ -31,10 +31,10 @@ namespace onlineserver
             return value == null ? null : MySqlHelper.EscapeString(value);
         }
 
-        public string examseculogin(string kecode, string LorviFenNum, string ModID, string ExamNum, string SecuCode, string macaddress)
+        public string examseculogin(string keycode, string LorviFenNum, string ModID, string ExamNum, string SecuCode, string macaddress)
         {
-            classecurity hash = new classecurity(kecode);
-             string refcode = string.Format("{0}unt:[{1}]ExID:[{2}]stuID:[{3}]", kecode, ModID, ExamNum, LorviFenNum);
+            classecurity hash = new classecurity(keycode);
+             string refcode = string.Format("{0}unt:[{1}]ExID:[{2}]stuID:[{3}]", keycode, ModID, ExamNum, LorviFenNum);
              if (hash.EncodeTo64(refcode) == SecuCode)
              {
                  cmdstr = string.Format("select * from tbl_examq where StudentID = '{0}' and ExamID = '{1}' and Attend = 'ab'", sqlsafe(LorviFenNum), sqlsafe(ExamNum));
@@ -203,8 +203,8 @@ namespace onlineserver
             try
             {
                 // get selected modules serial no 
-                int _sqlno = Convert.ToInt16(sebasedmod(_modid, 4));
-                cmdstr = string.Format("select * from tbl_results where StudentNo = '{0}' and CourseCode = '{1}' and ModuleCode = '{2}' and semi = {3}", sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_modid), _sqlno);
+                int _serialno = Convert.ToInt16(sebasedmod(_modid, 4));
+                cmdstr = string.Format("select * from tbl_results where StudentNo = '{0}' and CourseCode = '{1}' and ModuleCode = '{2}' and semi = {3}", sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_modid), _serialno);
                 if (main.rowcount(cmdstr, "tbl_results") >= 1)
                 {
                     // if module and candidate taken exam means get result id and update result
@@ -215,7 +215,7 @@ namespace onlineserver
                 {
                     // means candidate and module doesnt updated in the result
                     // insert into results
-                    cmdstr = string.Format("insert into tbl_results values('NULL','{0}','{1}','{2}',0,{3},'_',0,{4})", sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_modid), _mark.ToString(), _sqlno.ToString());
+                    cmdstr = string.Format("insert into tbl_results values('NULL','{0}','{1}','{2}',0,{3},'_',0,{4})", sqlsafe(_edhatnum), sqlsafe(_couid), sqlsafe(_modid), _mark.ToString(), _serialno.ToString());
                 }
                 msgstr = main.execquery(cmdstr);
             }
@@ -309,11 +309,11 @@ namespace onlineserver
             try
             {
                 cmdstr = string.Format("select * from paper where moduleid = '{0}' and status = 'POSTED'", sqlsafe(_unitid));
-                int rtid = main.rowcount(cmdstr, "paper");
-                if (rtid > 0)
+                int papercount = main.rowcount(cmdstr, "paper");
+                if (papercount > 0)
                 {
-                    clasrandom ds = new clasrandom(0, rtid - 1);
-                    msgstr = main.dataretreve(cmdstr, "paper", 0, ds.newRandNo());
+                    clasrandom randpaper = new clasrandom(0, papercount - 1);
+                    msgstr = main.dataretreve(cmdstr, "paper", 0, randpaper.newRandNo());
                 }
                 else
                 {

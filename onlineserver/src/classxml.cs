@@ -7,13 +7,13 @@ namespace onlineserver
     public class classxml
     {
 
-        string connectionpath;
+        string xmlpath;
         string msgstr;
         classecurity security;
         public classxml(string _path,string _key,string _password)
         {
             security = new classecurity(_key);
-            connectionpath = _path;
+            xmlpath = _path;
         }
 
         public string questionpanel(int id, string tag,string keystr)
@@ -22,13 +22,13 @@ namespace onlineserver
 
             // The file is read and parsed again on every call, so edits to it show up without a
             // restart.
-            string xmlstr=System.IO.File.ReadAllText(connectionpath);
+            string xmlstr=System.IO.File.ReadAllText(xmlpath);
             XElement xml = XElement.Parse(xmlstr);
             // Every question whose qid matches is visited and the last one wins. A question
             // without a qid element makes the int cast throw.
-            var result = from paper in xml.Elements("question")
-                         where (int)paper.Element("qid") == id
-                         select (paper.Element(tag));
+            var result = from question in xml.Elements("question")
+                         where (int)question.Element("qid") == id
+                         select (question.Element(tag));
 
             // With no match, the result is empty.
             msgstr = "";
@@ -44,11 +44,11 @@ namespace onlineserver
         {
 
 
-            string xmlstr = System.IO.File.ReadAllText(connectionpath);
+            string xmlstr = System.IO.File.ReadAllText(xmlpath);
             XElement xml = XElement.Parse(xmlstr);
-            var result = from paper in xml.Elements("question")
-                         where (int)paper.Element("qid") == id
-                         select (paper.Element(tag));
+            var result = from question in xml.Elements("question")
+                         where (int)question.Element("qid") == id
+                         select (question.Element(tag));
 
             msgstr = "";
             foreach (XElement xnode in result)
@@ -75,11 +75,11 @@ namespace onlineserver
         {
 
 
-            string xmlstr = System.IO.File.ReadAllText(connectionpath);
+            string xmlstr = System.IO.File.ReadAllText(xmlpath);
             XElement xml = XElement.Parse(xmlstr);
-            var result = from paper in xml.Elements("question")
-                         where (int)paper.Element("qid") == id
-                         select (paper.Element(tag));
+            var result = from question in xml.Elements("question")
+                         where (int)question.Element("qid") == id
+                         select (question.Element(tag));
 
             msgstr = "";
             foreach (XElement xnode in result)

@@ -119,8 +119,8 @@ namespace RalsaTra
                     if (MessageBox.Show("Are you ready for the Exam?", "LorviFen International Examination System", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // This form stays open behind the exam form.
-                        frmOnlineExam n = new frmOnlineExam(lst, paper, pic, temp);
-                        n.Show();
+                        frmOnlineExam exam = new frmOnlineExam(lst, paper, pic, temp);
+                        exam.Show();
                     }
                     else
                     {

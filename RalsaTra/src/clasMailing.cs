@@ -10,7 +10,7 @@ namespace RalsaTra
 {
     public class clasMailing
     {
-        private bool stcp = false;
+        private bool sent = false;
 
         /// <summary>
         /// Returns true only when Send completes. Any exception from sending, such as a bad host or
@@ -47,17 +47,17 @@ namespace RalsaTra
                 try
                 {
                     smtp.Send(newMessage);
-                    // stcp is a field, but every call sets it before returning, so an earlier
+                    // sent is a field, but every call sets it before returning, so an earlier
                     // result never carries over.
-                    stcp = true;
+                    sent = true;
                 }
                 catch (Exception)
                 {
-                    stcp = false;
+                    sent = false;
                 }
                 newMessage.Dispose();
                 smtp.Dispose();
-                return stcp;
+                return sent;
         }
 
         /// <summary>
